@@ -1,0 +1,13 @@
+using UnityEngine.SceneManagement;
+using UnityEngine;
+using TMPro;
+using UnityEngine.UI;
+
+public class Reset : MonoBehaviour
+{
+    
+    public void ResetGame()
+    {
+        SceneManager.LoadScene(0);
+    }
+}

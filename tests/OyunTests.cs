@@ -40,6 +40,7 @@ public class OyunTests
     [InlineData("415293", "IKINCI OYUNCU KAZANDI")]
     [InlineData("41526", "BIRINCI OYUNCU KAZANDI")]
     [InlineData("172859", "IKINCI OYUNCU KAZANDI")]
+    [InlineData("718293", "BIRINCI OYUNCU KAZANDI")] // no move after a win: O's 1-2-3 is not taken
     public void UcIsaretBirCizgideOyuncuKazanir(string hamleler, string sonuc)
     {
         Sahne.Baslat();

@@ -42,6 +42,9 @@ public class GameManager : MonoBehaviour {
     // Kalan kare sayısı
     public int kalankaresayisi = 9;
 
+    // Oyunun bitip bitmediğini tutan bool
+    public bool oyunBittiMi = false;
+
     void Awake()
     {
         birkareState_ = karebir.GetComponent<KareState>();
@@ -197,5 +200,11 @@ public class GameManager : MonoBehaviour {
             Debug.Log("Berabere");
             kacincioyuncu.text = "OYUN BERABERE BITTI";
         }
+        else
+        {
+            return;
+        }
+
+        oyunBittiMi = true;
     }
 }

@@ -23,6 +23,11 @@ public class KareState : MonoBehaviour{
     {
         Debug.Log("On Clicke Girdi");
 
+        if (gameManagerTurn_.oyunBittiMi == true)//biten oyunda hamle yok
+        {
+            return;
+        }
+
         if (state == 0 && gameManagerTurn_.siraIlkOyuncudaMi == true)
         {
             state = 1;
